@@ -121,6 +121,9 @@ namespace ui
             _Joypad.Assign[0] = new _JoypadAssign[10];
             _Joypad.Assign[1] = new _JoypadAssign[10];
 
+            Graphics.FullScreenModeList = new List<string>();
+            Sound.Source.MidiDeviceNameList = new List<string>();
+
             Init();
         }
 

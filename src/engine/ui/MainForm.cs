@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
@@ -541,6 +542,191 @@ unsafe public partial class MainForm : Form
 				EnableMouseMenu(false);
 		}
 
+		private void FullScreenMenuItem_Click(object sender,
+											  EventArgs e)
+		{
+				if (!IsFullScreen())
+				{
+						CheckFullScreenMenu();
+						FullScreen();
+				}
+		}
+
+		private void WindowVGAMenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				WindowRatio(1.0F);
+				CheckWindowVGAMenu();
+		}
+
+		private void WindowSVGAMenuItem_Click(object sender,
+											  EventArgs e)
+		{
+				WindowRatio(1.25F);
+				CheckWindowSVGAMenu();
+		}
+
+		private void WindowXGAMenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				WindowRatio(1.6F);
+				CheckWindowXGAMenu();
+		}
+
+		private void WindowRatio(float ratio)
+		{
+				if (IsFullScreen())
+				{
+						Window();
+				}
+
+				Game.Ratio = ratio;
+				SetGameViewSize(Game.Width, Game.Height);
+		}
+
+		private void FrameAutoMenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				CheckFrameAutoMenu();
+		}
+
+		private void FrameLowMenuItem_Click(object sender,
+											EventArgs e)
+		{
+				CheckFrameLowMenu();
+		}
+
+		private void FrameMiddleMenuItem_Click(object sender,
+											   EventArgs e)
+		{
+				CheckFrameMiddleMenu();
+		}
+
+		private void FrameHighMenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				CheckFrameHighMenu();
+		}
+
+		private void GSpeedX_5MenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				CheckGSpeedX_5Menu();
+		}
+
+		private void GSpeedX1MenuItem_Click(object sender,
+											EventArgs e)
+		{
+				CheckGSpeedX1Menu();
+		}
+
+		private void GSpeedX2MenuItem_Click(object sender,
+											EventArgs e)
+		{
+				CheckGSpeedX2Menu();
+		}
+
+		private void GSpeedX4MenuItem_Click(object sender,
+											EventArgs e)
+		{
+				CheckGSpeedX4Menu();
+		}
+
+		private void EnvConfigMenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				Config = new EnvConfigForm();
+				Config.ShowDialog(this);
+				Config.Dispose();
+				Config = null;
+		}
+
+		private void SaveFileManagerMenuItem_Click(object sender,
+												   EventArgs e)
+		{
+		}
+
+		////
+
+		private void QuickSaveMenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				int		index;
+				string	time;
+
+				index = QuickSaveMenuItem.DropDownItems.IndexOf((ToolStripItem)sender);
+				M_API.EGGLIB_UI_QuickSave(index);
+
+				time = DateTime.Now.ToString("[yyyy/MM/dd HH:mm:ss]", CultureInfo.InvariantCulture);
+				((ToolStripMenuItem)QuickSaveMenuItem.DropDownItems[index]).ShortcutKeyDisplayString = time;
+				((ToolStripMenuItem)QuickLoadMenuItem.DropDownItems[index]).ShortcutKeyDisplayString = time;
+				QuickLoadMenuItem.DropDownItems[index].Enabled = true;
+		}
+
+		private void QuickLoadMenuItem_Click(object sender,
+											 EventArgs e)
+		{
+				M_API.EGGLIB_UI_QuickLoad(QuickLoadMenuItem.DropDownItems.IndexOf((ToolStripItem)sender));
+		}
+
+		public void ResetQuickMenu()
+		{
+				int		d;
+				string	time;
+
+				time = "[----/--/-- --:--:--]";
+				for (d = 0; d < 10; d++)
+				{
+						((ToolStripMenuItem)QuickSaveMenuItem.DropDownItems[d]).ShortcutKeyDisplayString = time;
+						((ToolStripMenuItem)QuickLoadMenuItem.DropDownItems[d]).ShortcutKeyDisplayString = time;
+						QuickLoadMenuItem.DropDownItems[d].Enabled = false;
+				}
+		}
+
+		////
+
+		private void RestartMenuItem_Click(object sender,
+										   EventArgs e)
+		{
+				M_API.EGGLIB_UI_Reset();
+		}
+
+		private void PauseMenuItem_Click(object sender,
+										 EventArgs e)
+		{
+				if (_Window.Pause)
+				{
+						// the pause the UI made stays the player's
+						_Window.Pause = false;
+				}
+				else
+				{
+						M_API.EGGLIB_UI_Status(EGGLIB_UI_STATUS_TYPE.EGGLIB_UI_STATUS_PAUSE, OtherStatus(Status.Pause));
+				}
+		}
+
+		private void MouseMenuItem_Click(object sender,
+										 EventArgs e)
+		{
+				tagRECT	rect;
+
+				MouseCursor.Capture		= !MouseCursor.Capture;
+				MouseMenuItem.Checked	= MouseCursor.Capture;
+
+				if (MouseCursor.Capture && GetGameViewRect(&rect))
+				{
+						Cursor.Clip = RectangleToScreen(Rectangle.FromLTRB(rect.left, rect.top, rect.right, rect.bottom));
+				}
+				else
+				{
+						Cursor.Clip = Rectangle.Empty;
+				}
+
+				M_API.EGGLIB_UI_Mouse(MouseCursor.Capture);
+		}
+
+		////
+
 		////
 
 		private void ExitMenuItem_Click(object sender,
@@ -597,6 +783,24 @@ unsafe public partial class MainForm : Form
 								Drive2List.SelectedIndex = - 1;
 						}
 						break;
+				}
+		}
+
+		private void Drive1List_Select(object sender,
+									   EventArgs e)
+		{
+				if (Drive1List.SelectedIndex != Tool.Drive1Select)
+				{
+						M_API.EGGLIB_UI_Drive(0, Drive1List.SelectedIndex);
+				}
+		}
+
+		private void Drive2List_Select(object sender,
+									   EventArgs e)
+		{
+				if (Drive2List.SelectedIndex != Tool.Drive2Select)
+				{
+						M_API.EGGLIB_UI_Drive(1, Drive2List.SelectedIndex);
 				}
 		}
 
@@ -870,6 +1074,97 @@ unsafe public partial class MainForm : Form
 
 		////
 
+		private void CapsStatus_Click(object sender,
+									  EventArgs e)
+		{
+				M_API.EGGLIB_UI_Status(EGGLIB_UI_STATUS_TYPE.EGGLIB_UI_STATUS_CAPS, OtherStatus(Status.Caps));
+		}
+
+		private void KanaStatus_Click(object sender,
+									  EventArgs e)
+		{
+				M_API.EGGLIB_UI_Status(EGGLIB_UI_STATUS_TYPE.EGGLIB_UI_STATUS_KANA, OtherStatus(Status.Kana));
+		}
+
+		private static EGGLIB_UI_STATUS OtherStatus(bool active)
+		{
+				return active ? EGGLIB_UI_STATUS.EGGLIB_UI_STATUS_INACTIVE : EGGLIB_UI_STATUS.EGGLIB_UI_STATUS_ACTIVE;
+		}
+
+		////
+
+		private void MainMenu_Active(object sender,
+									 EventArgs e)
+		{
+				_Window.Menu = true;
+				HoldGame();
+		}
+
+		private void MainMenu_Deactive(object sender,
+									   EventArgs e)
+		{
+				_Window.Menu = false;
+				ResumeGame();
+		}
+
+		private void MainForm_Activated(object sender,
+										EventArgs e)
+		{
+				_Window.Active = true;
+				ResumeGame();
+		}
+
+		private void MainForm_Deactivate(object sender,
+										 EventArgs e)
+		{
+				_Window.Active = false;
+				if (!UI.Config.BackgroundRun())
+				{
+						HoldGame();
+				}
+		}
+
+		private void HoldGame()
+		{
+				if (!Status.Pause)
+				{
+						_Window.Pause = true;
+						M_API.EGGLIB_UI_Status(EGGLIB_UI_STATUS_TYPE.EGGLIB_UI_STATUS_PAUSE, EGGLIB_UI_STATUS.EGGLIB_UI_STATUS_ACTIVE);
+				}
+		}
+
+		private void ResumeGame()
+		{
+				if (_Window.Pause && !_Window.Menu && (_Window.Active || UI.Config.BackgroundRun()))
+				{
+						_Window.Pause = false;
+						M_API.EGGLIB_UI_Status(EGGLIB_UI_STATUS_TYPE.EGGLIB_UI_STATUS_PAUSE, EGGLIB_UI_STATUS.EGGLIB_UI_STATUS_INACTIVE);
+				}
+		}
+
+		////
+
+		private void MainForm_Closing(object sender,
+									  System.ComponentModel.CancelEventArgs e)
+		{
+				ShowMouseCursor();
+		}
+
+		private void Move(object sender,
+						  EventArgs e)
+		{
+				if (!IsFullScreen())
+				{
+						_Window.Location = Location;
+				}
+		}
+
+		private void ClientSizeChanged(object sender,
+									   EventArgs e)
+		{
+				Invalidate();
+		}
+
 		private void MainForm_Closed(object sender,
 									 EventArgs e)
 		{
@@ -1123,6 +1418,7 @@ unsafe public partial class MainForm : Form
 				// GameView
 
 				Config		= null;
+				_Window.Active	= true;
 				
 				Game.Width	= 640;
 				Game.Height = 400;
@@ -1130,6 +1426,11 @@ unsafe public partial class MainForm : Form
 				Size(640, 400);
 
 				SaveFileManagerMenuItem.Visible = false;
+
+				if (UI.Config.Title() != null)
+				{
+						Text = UI.Config.Title();
+				}
 		}
 }
 

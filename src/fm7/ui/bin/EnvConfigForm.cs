@@ -1967,6 +1967,208 @@ namespace ui {
 	  this.ResumeLayout(false);
 	}
 
+	private CheckBox[] _DipCheckBox;
+
+	private void Init() {
+	  Button[] TenkeyPlace = {
+		Tenkey0Button, Tenkey1Button, Tenkey2Button, Tenkey3Button, Tenkey4Button,
+		Tenkey5Button, Tenkey6Button, Tenkey7Button, Tenkey8Button, Tenkey9Button
+	  };
+	  Button[] JoypadPlace = {
+		Joypad1UpButton, Joypad1DownButton, Joypad1LeftButton, Joypad1RightButton, Joypad1Button1,
+		Joypad1Button2, Joypad1Button3, Joypad1Button4, Joypad1Button5, Joypad1Button6,
+		Joypad2UpButton, Joypad2DownButton, Joypad2LeftButton, Joypad2RightButton, Joypad2Button1,
+		Joypad2Button2, Joypad2Button3, Joypad2Button4, Joypad2Button5, Joypad2Button6
+	  };
+	  _DipCheckBox = new CheckBox[] {
+		Dip1CheckBox0, Dip1CheckBox1, Dip1CheckBox2, Dip1CheckBox3,
+		Dip1CheckBox4, Dip1CheckBox5, Dip1CheckBox6, Dip1CheckBox7,
+		Dip2CheckBox0, Dip2CheckBox1, Dip2CheckBox2, Dip2CheckBox3,
+		Dip2CheckBox4, Dip2CheckBox5, Dip2CheckBox6, Dip2CheckBox7
+	  };
+	  int i;
+
+	  _TenkeyButton = new TenkeyButton[TenkeyPlace.Length];
+	  for(i = 0; i < _TenkeyButton.Length; i++) {
+		_TenkeyButton[i] = new TenkeyButton();
+		Place(TenkeyPlace[i], _TenkeyButton[i]);
+		_TenkeyButton[i].MouseClick += new MouseEventHandler(TenkeyButton_MouseClick);
+		_TenkeyButton[i].PreviewKeyDown += new PreviewKeyDownEventHandler(TenkeyButton_PreviewKeyDown);
+		_TenkeyButton[i].KeyCode((int)UI.Config.Tenkey(i));
+	  }
+
+	  _JoypadButton = new JoypadButton[JoypadPlace.Length];
+	  for(i = 0; i < _JoypadButton.Length; i++) {
+		EGGLIB_UI_JOYPAD_BUTTON Button = (EGGLIB_UI_JOYPAD_BUTTON)(i % 10);
+		_JoypadButton[i] = new JoypadButton();
+		Place(JoypadPlace[i], _JoypadButton[i]);
+		_JoypadButton[i].MouseClick += new MouseEventHandler(JoypadButton_MouseClick);
+		_JoypadButton[i].Assign(UI.Config.JoypadAssignType(i / 10, Button),
+								(int)UI.Config.JoypadAssignOption1(i / 10, Button),
+								(int)UI.Config.JoypadAssignOption2(i / 10, Button));
+		_JoypadButton[i].Enabled = (i % 10) < (int)EGGLIB_UI_JOYPAD_BUTTON.BUTTON1 + UI.Config.JoypadButtons();
+	  }
+
+	  ScreenCaptureHotkey = new HotkeyButton();
+	  Place(ScreenCaptureShortcutButton, ScreenCaptureHotkey);
+	  ScreenCaptureOptCfg = new SSConfigForm();
+
+	  Tab.SelectedIndexChanged += new EventHandler(Tab_SelectedIndex);
+	  EnableQuickSaveCheckBox.Click += new EventHandler(EnableQuickSaveCheckBox_Click);
+
+	  BackgroundRunCheckBox.Checked = UI.Config.BackgroundRun();
+	  ResetFDSelectCheckBox.Checked = UI.Config.ResetFDSelect();
+	  ResetFDSelectCheckBox.Enabled = UI.Config.isFDEnabled();
+
+	  GraphicsFullscreenModeComboBox.Items.AddRange(UI.Config.FullScreenModeList().ToArray());
+	  if(UI.Config.FullScreenMode() < GraphicsFullscreenModeComboBox.Items.Count) {
+		GraphicsFullscreenModeComboBox.SelectedIndex = UI.Config.FullScreenMode();
+	  }
+
+	  SoundQualityNoneRadioButton.Checked = UI.Config.SoundQuality() == EGGLIB_UI_SOUND_QUALITY_VALUE.Mode0;
+	  SoundQualityLowRadioButton.Checked = UI.Config.SoundQuality() == EGGLIB_UI_SOUND_QUALITY_VALUE.Mode2;
+	  SoundQualityMiddleRadioButton.Checked = UI.Config.SoundQuality() == EGGLIB_UI_SOUND_QUALITY_VALUE.Mode4;
+	  SoundQualityHighRadioButton.Checked = UI.Config.SoundQuality() == EGGLIB_UI_SOUND_QUALITY_VALUE.Mode6;
+	  SoundSourceBeepCheckBox.Checked = UI.Config.SoundSourceBeep();
+	  SoundSourceBeepCheckBox.Enabled = !UI.Config.DisableSoundSourceBeep();
+	  SoundSourceFMCheckBox.Checked = UI.Config.SoundSourceFM();
+	  SoundSourceMidiCheckBox.Checked = UI.Config.SoundSourceMidi();
+	  SoundSourceMidiDeviceComboBox.Items.AddRange(UI.Config.SoundSourceMidiDeviceNameList().ToArray());
+	  SoundSourceMidiDeviceComboBox.SelectedIndex = UI.Config.SoundSourceMidiDeviceNameList().IndexOf(UI.Config.SoundSourceMidiDeviceName());
+	  SoundSourceMidiCheckBox.Enabled = SoundSourceMidiDeviceComboBox.Items.Count > 0;
+	  SoundSourceMidiDeviceComboBox.Enabled = SoundSourceMidiDeviceComboBox.Items.Count > 0;
+	  FDDSeekSoundCheckBox.Checked = UI.Config.SoundFddSeek();
+	  FDDSeekSoundCheckBox.Enabled = UI.Config.isFDEnabled();
+
+	  EnableJoypadCheckBox.Checked = UI.Config.Joypad();
+	  if(UI.Config.JoypadNum() != 2) {
+		JoypadTab.TabPages.Remove(Joypad2Page);
+	  }
+
+	  if(UI.Config.DipEnableGet() == 0) {
+		Tab.TabPages.Remove(DipSwitchPage);
+	  }
+	  for(i = 0; i < _DipCheckBox.Length; i++) {
+		_DipCheckBox[i].Enabled = (UI.Config.DipMaskGet(i / 8) & (1 << (i % 8))) != 0;
+		_DipCheckBox[i].Checked = (UI.Config.DipGet(i / 8) & (1 << (i % 8))) != 0;
+	  }
+
+	  QuickSaveGroup.Visible = !UI.Config.HideQuickSave();
+	  EnableQuickSaveCheckBox.Checked = UI.Config.QuickSave();
+	  ScreenCaptureHotkey.Hotkey = UI.Config.ScreenCaptureKeyCode();
+	  ScreenCaptureOptCfg.GrpType(UI.Config.ScreenCaptureFileType());
+	  ScreenCaptureOptCfg.PngCompLevel((int)UI.Config.ScreenCapturePngOption());
+	  ScreenCaptureOptCfg.JpegQuality((int)UI.Config.ScreenCaptureJpegOption());
+	  ScreenCapturePathTextBox.Text = UI.Config.ScreenCapturePath();
+	}
+
+	private static void Place(Control Placeholder, Control Button) {
+	  Control Parent = Placeholder.Parent;
+
+	  Button.Location = Placeholder.Location;
+	  Button.Size = Placeholder.Size;
+	  Button.Font = Placeholder.Font;
+	  Button.TabIndex = Placeholder.TabIndex;
+	  Button.TabStop = Placeholder.TabStop;
+	  Parent.Controls.Add(Button);
+	  Parent.Controls.SetChildIndex(Button, Parent.Controls.GetChildIndex(Placeholder));
+	  Parent.Controls.Remove(Placeholder);
+	  Placeholder.Dispose();
+	}
+
+	private unsafe void Apply() {
+	  int i;
+	  int[] Dip = new int[2];
+
+	  UI.Config.BackgroundRun(BackgroundRunCheckBox.Checked);
+	  UI.Config.ResetFDSelect(ResetFDSelectCheckBox.Checked);
+
+	  UI.Config.FullScreenMode(GraphicsFullscreenModeComboBox.SelectedIndex);
+
+	  if(SoundQualityNoneRadioButton.Checked) {
+		UI.Config.SoundQuality(EGGLIB_UI_SOUND_QUALITY_VALUE.Mode0);
+	  } else if(SoundQualityLowRadioButton.Checked) {
+		UI.Config.SoundQuality(EGGLIB_UI_SOUND_QUALITY_VALUE.Mode2);
+	  } else if(SoundQualityMiddleRadioButton.Checked) {
+		UI.Config.SoundQuality(EGGLIB_UI_SOUND_QUALITY_VALUE.Mode4);
+	  } else if(SoundQualityHighRadioButton.Checked) {
+		UI.Config.SoundQuality(EGGLIB_UI_SOUND_QUALITY_VALUE.Mode6);
+	  }
+	  UI.Config.SoundSourceBeep(SoundSourceBeepCheckBox.Checked);
+	  UI.Config.SoundSourceFM(SoundSourceFMCheckBox.Checked);
+	  UI.Config.SoundSourceMidi(SoundSourceMidiCheckBox.Checked);
+	  if(SoundSourceMidiDeviceComboBox.SelectedItem != null) {
+		ConfigString(UI.Config.SoundSourceMidiDeviceName, (string)SoundSourceMidiDeviceComboBox.SelectedItem);
+	  }
+	  UI.Config.SoundFddSeek(FDDSeekSoundCheckBox.Checked);
+
+	  for(i = 0; i < _TenkeyButton.Length; i++) {
+		UI.Config.Tenkey(i, (uint)_TenkeyButton[i].KeyCode());
+	  }
+
+	  UI.Config.Joypad(EnableJoypadCheckBox.Checked);
+	  for(i = 0; i < _JoypadButton.Length; i++) {
+		EGGLIB_UI_JOYPAD_BUTTON Button = (EGGLIB_UI_JOYPAD_BUTTON)(i % 10);
+		UI.Config.JoypadAssignType(i / 10, Button, _JoypadButton[i].AssignType());
+		UI.Config.JoypadAssignOption1(i / 10, Button, (uint)_JoypadButton[i].AssignOption1());
+		UI.Config.JoypadAssignOption2(i / 10, Button, (uint)_JoypadButton[i].AssignOption2());
+	  }
+
+	  for(i = 0; i < _DipCheckBox.Length; i++) {
+		if(_DipCheckBox[i].Checked) {
+		  Dip[i / 8] |= 1 << (i % 8);
+		}
+	  }
+	  UI.Config.DipSet(0, Dip[0]);
+	  UI.Config.DipSet(1, Dip[1]);
+
+	  UI.Config.QuickSave(EnableQuickSaveCheckBox.Checked);
+	  UI.Config.ScreenCaptureKeyCode(ScreenCaptureHotkey.Hotkey);
+	  UI.Config.ScreenCaptureFileType(ScreenCaptureOptCfg.GrpType());
+	  UI.Config.ScreenCapturePngOption((uint)ScreenCaptureOptCfg.PngCompLevel());
+	  UI.Config.ScreenCaptureJpegOption((uint)ScreenCaptureOptCfg.JpegQuality());
+	  ConfigString(UI.Config.ScreenCapturePath, ScreenCapturePathTextBox.Text);
+
+	  UI.Main.EnableQuickMenu(!UI.Config.HideQuickSave() && UI.Config.QuickSave());
+	}
+
+	private unsafe delegate void ConfigStringSetter(sbyte* Value);
+
+	private static unsafe void ConfigString(ConfigStringSetter Setter, string Value) {
+	  IntPtr Ansi = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(Value);
+	  try {
+		Setter((sbyte*)Ansi.ToPointer());
+	  } finally {
+		System.Runtime.InteropServices.Marshal.FreeHGlobal(Ansi);
+	  }
+	}
+
+	private static string KeyName(int KeyCode) {
+	  switch((Keys)KeyCode) {
+	  case Keys.ShiftKey:
+	  case Keys.LShiftKey:
+	  case Keys.RShiftKey:
+	  case Keys.ControlKey:
+	  case Keys.LControlKey:
+	  case Keys.RControlKey:
+	  case Keys.Menu:
+	  case Keys.LMenu:
+	  case Keys.RMenu:
+		return null;
+	  }
+	  return HotkeyButton.Key((Keys)KeyCode);
+	}
+
+	private static string KeyName(EGGLIB_UI_ASSIGN_TYPE_VALUE Type, int Opt1, int Opt2) {
+	  switch(Type) {
+	  case EGGLIB_UI_ASSIGN_TYPE_VALUE.UNDEF:
+		return "なし";
+	  case EGGLIB_UI_ASSIGN_TYPE_VALUE.KEY:
+		return KeyName(Opt1);
+	  }
+	  return null;
+	}
+
 	////////
 
 	// print screenƒL[‚ª‰Ÿ‚³‚ê‚½‚Ì‚Å‰æ–Ê‚ðƒLƒƒƒvƒ`ƒƒ
@@ -2100,6 +2302,15 @@ namespace ui {
 	  }
 	}
 
+	private void ResetAllJoypadButton() {
+	  int i;
+	  for(i = 0; i < _JoypadButton.Length; i++) {
+		_JoypadButton[i].Assign(EGGLIB_UI_ASSIGN_TYPE_VALUE.UNDEF, 0, 0);
+	  }
+
+	  PullAllJoypadButton();
+	}
+
     private void JoypadButton_MouseClick(Object sender, MouseEventArgs e) {
 	  // ‘¼‚ÌƒeƒLƒXƒg‚ðŒ³‚É–ß‚·
 	  int i;
@@ -2133,7 +2344,7 @@ namespace ui {
 	private void EnableQuickSaveCheckBox_Click(Object sender, EventArgs e) {
 	  if(EnableQuickSaveCheckBox.Checked == true) {
 		// ‚à‚µMidi‚ªƒfƒoƒCƒX–³‚µˆµ‚¢
-		string DeviceName = UI.Config.SoundSourceMidiDeviceNameList();
+		string DeviceName = UI.Config.SoundSourceMidiDeviceName();
 		string TextString;
 		TextString = (DeviceName != null) ? "クイックセーブ機能を有効にした後に発生した問題は、\n"
 											+ "サポート対象外となります。\n"
@@ -2154,6 +2365,20 @@ namespace ui {
 	  }
 	}
 
+	private void ResetQuickSaveButton_Click(Object sender, EventArgs e) {
+	  M_API.EGGLIB_UI_QuickSaveReset();
+	  UI.Main.ResetQuickMenu();
+	}
+
+	private void ResetMiscButton_Click(Object sender, EventArgs e) {
+	  EnableQuickSaveCheckBox.Checked = false;
+	  ScreenCaptureHotkey.Hotkey = 0;
+	  ScreenCapturePathTextBox.Text = "";
+	  ScreenCaptureOptCfg.GrpType(EGGLIB_UI_GRP_TYPE.PNG);
+	  ScreenCaptureOptCfg.PngCompLevel(6);
+	  ScreenCaptureOptCfg.JpegQuality(80);
+	}
+
 	////////
 
 	private void ScreenCaptureConfigButton_Click(Object sender, EventArgs e) {
@@ -2164,6 +2389,10 @@ namespace ui {
       var _DlgProc = new Thread(new ParameterizedThreadStart(SCFBDlgProc));
       _DlgProc.SetApartmentState(ApartmentState.STA);
       _DlgProc.Start(this);
+	}
+
+	private void EnvConfigForm_FormClosed(Object sender, FormClosedEventArgs e) {
+	  ScreenCaptureOptCfg.Dispose();
 	}
 
 	////////

@@ -65,6 +65,28 @@ namespace ui
 			}
 		}
 
+		public static string Key(Keys KeyCode)
+		{
+			if ((KeyCode >= Keys.D0) && (KeyCode <= Keys.D9))
+			{
+				return ((char)KeyCode).ToString();
+			}
+			switch (KeyCode)
+			{
+			case Keys.Return:
+				return "Enter";
+			case Keys.Snapshot:
+				return "PrintScreen";
+			case Keys.Prior:
+				return "PageUp";
+			case Keys.Next:
+				return "PageDown";
+			case Keys.Capital:
+				return "CapsLock";
+			}
+			return KeyCode.ToString();
+		}
+
 		public void PressPrintScreenKey()
 		{
 			KeyEventArgs Event = new KeyEventArgs(Keys.Snapshot);

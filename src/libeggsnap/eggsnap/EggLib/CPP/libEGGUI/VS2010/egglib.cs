@@ -1,0 +1,94 @@
+namespace ui
+{
+	public enum EGGLIB_UI_MENU_WINDOW_TYPE
+	{
+		EGGLIB_UI_MENU_WINDOW_VGA,
+		EGGLIB_UI_MENU_WINDOW_SVGA,
+		EGGLIB_UI_MENU_WINDOW_XGA
+	}
+
+	public enum EGGLIB_UI_MENU_FRAME_TYPE
+	{
+		EGGLIB_UI_MENU_FRAME_AUTO,
+		EGGLIB_UI_MENU_FRAME_LOW,
+		EGGLIB_UI_MENU_FRAME_MIDDLE,
+		EGGLIB_UI_MENU_FRAME_HIGH
+	}
+
+	public enum EGGLIB_UI_MENU_GAMESPEED_TYPE
+	{
+		EGGLIB_UI_MENU_GAMESPEED_X_5,
+		EGGLIB_UI_MENU_GAMESPEED_X1,
+		EGGLIB_UI_MENU_GAMESPEED_X2,
+		EGGLIB_UI_MENU_GAMESPEED_X4
+	}
+
+	public enum EGGLIB_UI_DRIVESTATUS
+	{
+		EGGLIB_UI_DRIVESTATUS_INACTIVE,
+		EGGLIB_UI_DRIVESTATUS_READ,
+		EGGLIB_UI_DRIVESTATUS_WRITE
+	}
+
+	public enum EGGLIB_UI_STATUS_TYPE
+	{
+		EGGLIB_UI_STATUS_CAPS,
+		EGGLIB_UI_STATUS_KANA,
+		EGGLIB_UI_STATUS_PAUSE
+	}
+
+	public enum EGGLIB_UI_STATUS
+	{
+		EGGLIB_UI_STATUS_INACTIVE,
+		EGGLIB_UI_STATUS_ACTIVE
+	}
+
+	public enum EGGLIB_UI_SOUND_QUALITY_VALUE
+	{
+		Mode0,
+		Mode2 = 2,
+		Mode4 = 4,
+		Mode6 = 6,
+		Max
+	}
+
+	public enum EGGLIB_UI_JOYPAD_BUTTON
+	{
+		UP,
+		DOWN,
+		LEFT,
+		RIGHT,
+		BUTTON1,
+		BUTTON2,
+		BUTTON3,
+		BUTTON4,
+		BUTTON5,
+		BUTTON6
+	}
+
+	public enum EGGLIB_UI_ASSIGN_TYPE_VALUE
+	{
+		UNDEF,
+		KEY
+	}
+
+	public enum EGGLIB_UI_GRP_TYPE
+	{
+		BMP,
+		PNG,
+		JPEG
+	}
+
+	public struct tagRECT
+	{
+		public int left;
+		public int top;
+		public int right;
+		public int bottom;
+	}
+
+	public struct HWND__
+	{
+		public int unused;
+	}
+}
