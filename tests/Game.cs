@@ -28,6 +28,37 @@ public class Game : IDisposable
 		return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 	}
 
+	protected static void WhenModal(Action<Form> act)
+	{
+		Timer timer = new Timer();
+		timer.Interval = 50;
+		timer.Tick += delegate
+		{
+			for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+			{
+				Form form = Application.OpenForms[i];
+				if (form.Modal && form.Visible)
+				{
+					timer.Dispose();
+					act(form);
+					return;
+				}
+			}
+		};
+		timer.Start();
+	}
+
+	public static void Press(Control control, Keys keys)
+	{
+		Raise(control, "OnKeyDown", new KeyEventArgs(keys));
+		Raise(control, "OnKeyUp", new KeyEventArgs(keys));
+	}
+
+	public static unsafe sbyte* Ansi(string text)
+	{
+		return (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(text).ToPointer();
+	}
+
 	protected static void Raise(object owner, string method, EventArgs e)
 	{
 		Type type = owner.GetType();

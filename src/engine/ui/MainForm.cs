@@ -883,6 +883,7 @@ unsafe public partial class MainForm : Form
 
 		public void SwapDrive()
 		{
+				DriveTool.Items.Clear();
 				DriveTool.Items.AddRange(new ToolStripItem[] {
 						Drive2Label,
 						Drive2Status,

@@ -2144,7 +2144,8 @@ namespace ui {
 	}
 
 	private static string KeyName(int KeyCode) {
-	  switch((Keys)KeyCode) {
+	  Keys Key = (Keys)KeyCode & Keys.KeyCode;
+	  switch(Key) {
 	  case Keys.ShiftKey:
 	  case Keys.LShiftKey:
 	  case Keys.RShiftKey:
@@ -2156,7 +2157,7 @@ namespace ui {
 	  case Keys.RMenu:
 		return null;
 	  }
-	  return HotkeyButton.Key((Keys)KeyCode);
+	  return HotkeyButton.Key(Key);
 	}
 
 	private static string KeyName(EGGLIB_UI_ASSIGN_TYPE_VALUE Type, int Opt1, int Opt2) {

@@ -71,6 +71,10 @@ namespace ui
 			{
 				return ((char)KeyCode).ToString();
 			}
+			if ((KeyCode >= Keys.NumPad0) && (KeyCode <= Keys.NumPad9))
+			{
+				return "Num" + (KeyCode - Keys.NumPad0);
+			}
 			switch (KeyCode)
 			{
 			case Keys.Return:
@@ -532,6 +536,7 @@ namespace ui
 			_GrpType     = GrpType;
 			_PngCompLevel = PngCmpLvTrackBar.Value;
 			_JpegQuality  = JpegQuoTrackBar .Value;
+			DialogResult = DialogResult.OK;
 			Hide();
 		}
 
@@ -540,6 +545,7 @@ namespace ui
 			GrpType       (_GrpType      );
 			PngCompLevel  (_PngCompLevel );
 			JpegQuality   (_JpegQuality  );
+			DialogResult = DialogResult.Cancel;
 			Hide();
 		}
 
