@@ -13,9 +13,8 @@ unsafe static class M_API
 
 	public static string LastMessage = "";
 
-	public static string[] Disks = new string[0];
-	public static int[] StartDrive = { -1, -1 };
-
+	private static string[] Disks = new string[0];
+	private static int[] StartDrive = { -1, -1 };
 	private static int[] Drive = { -1, -1 };
 	private static bool Caps;
 	private static bool Kana;

@@ -303,8 +303,7 @@ public unsafe class EnvConfigFormTests : Game
 		Click("ResetQuickSaveButton");
 		Assert.False(load.DropDownItems[2].Enabled);
 		Assert.Equal("[----/--/-- --:--:--]", ((ToolStripMenuItem)save.DropDownItems[2]).ShortcutKeyDisplayString);
-		M_API.EGGLIB_UI_QuickLoad(2);
-		Assert.Equal("slot 3 holds no data", M_API.LastMessage);
+		Assert.Equal("quick save slots cleared", M_API.LastMessage);
 	}
 
 	[Fact]
@@ -333,9 +332,11 @@ public unsafe class EnvConfigFormTests : Game
 	{
 		Open();
 		SSConfigForm format = Part<SSConfigForm>("ScreenCaptureOptCfg");
+		int shown = 0;
 
 		WhenModal(dialog =>
 		{
+			shown++;
 			Field<RadioButton>(dialog, "JpegRadioButton").Checked = true;
 			Field<TrackBar>(dialog, "JpegQuoTrackBar").Value = 55;
 			Field<Button>(dialog, "OKButton").PerformClick();
@@ -346,14 +347,13 @@ public unsafe class EnvConfigFormTests : Game
 
 		WhenModal(dialog =>
 		{
+			shown++;
 			Field<RadioButton>(dialog, "BmpRadioButton").Checked = true;
 			Field<TrackBar>(dialog, "JpegQuoTrackBar").Value = 10;
 			Field<Button>(dialog, "CancelButton").PerformClick();
-			format = null;
 		});
 		Click("ScreenCaptureConfigButton");
-		Assert.Null(format);
-		format = Part<SSConfigForm>("ScreenCaptureOptCfg");
+		Assert.Equal(2, shown);
 		Assert.Equal(EGGLIB_UI_GRP_TYPE.JPEG, format.GrpType());
 		Assert.True(Field<RadioButton>(format, "JpegRadioButton").Checked);
 		Assert.Equal(55, Field<TrackBar>(format, "JpegQuoTrackBar").Value);

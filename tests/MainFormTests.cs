@@ -136,12 +136,17 @@ public unsafe class MainFormTests : Game
 	}
 
 	[Fact]
-	public void OpenMenuHoldsTheGameAndClosingResumesIt()
+	public void OpenMenuHoldsTheGameAndResumesOnlyWhatItHeld()
 	{
 		MenuOpen(true);
 		Assert.Equal(1, Lamp("PauseStatus"));
 		MenuOpen(false);
 		Assert.Equal(0, Lamp("PauseStatus"));
+
+		Menu("PauseMenuItem").PerformClick();
+		MenuOpen(true);
+		MenuOpen(false);
+		Assert.Equal(1, Lamp("PauseStatus"));
 	}
 
 	[Fact]
@@ -149,15 +154,6 @@ public unsafe class MainFormTests : Game
 	{
 		MenuOpen(true);
 		Menu("PauseMenuItem").PerformClick();
-		MenuOpen(false);
-		Assert.Equal(1, Lamp("PauseStatus"));
-	}
-
-	[Fact]
-	public void MenuDoesNotResumeAPauseThePlayerMade()
-	{
-		Menu("PauseMenuItem").PerformClick();
-		MenuOpen(true);
 		MenuOpen(false);
 		Assert.Equal(1, Lamp("PauseStatus"));
 	}
