@@ -21,6 +21,7 @@ unsafe static class EGG
 		string[] disks = new string[args.Length];
 		sbyte*[] titles = new sbyte*[args.Length + 1];
 		Timer frame = new Timer();
+		int drive2 = args.Length > 1 ? 1 : -1;
 		int i;
 
 		for (i = 0; i < args.Length; i++)
@@ -51,9 +52,9 @@ unsafe static class EGG
 			UI.Main.SetDriveList(0, list);
 			UI.Main.SetDriveList(1, list);
 		}
-		M_API.Start(disks, 0, args.Length > 1 ? 1 : -1);
+		M_API.Start(disks, 0, drive2);
 		UI.Main.SelectDrive(0, 0);
-		UI.Main.SelectDrive(1, args.Length > 1 ? 1 : -1);
+		UI.Main.SelectDrive(1, drive2);
 
 		UI.Main.Paint += new PaintEventHandler(Paint);
 		frame.Interval = 200;

@@ -658,9 +658,7 @@ unsafe public partial class MainForm : Form
 				M_API.EGGLIB_UI_QuickSave(index);
 
 				time = DateTime.Now.ToString("[yyyy/MM/dd HH:mm:ss]", CultureInfo.InvariantCulture);
-				((ToolStripMenuItem)QuickSaveMenuItem.DropDownItems[index]).ShortcutKeyDisplayString = time;
-				((ToolStripMenuItem)QuickLoadMenuItem.DropDownItems[index]).ShortcutKeyDisplayString = time;
-				QuickLoadMenuItem.DropDownItems[index].Enabled = true;
+				StampQuickMenu(index, time, true);
 		}
 
 		private void QuickLoadMenuItem_Click(object sender,
@@ -671,16 +669,19 @@ unsafe public partial class MainForm : Form
 
 		public void ResetQuickMenu()
 		{
-				int		d;
-				string	time;
+				int	d;
 
-				time = "[----/--/-- --:--:--]";
 				for (d = 0; d < 10; d++)
 				{
-						((ToolStripMenuItem)QuickSaveMenuItem.DropDownItems[d]).ShortcutKeyDisplayString = time;
-						((ToolStripMenuItem)QuickLoadMenuItem.DropDownItems[d]).ShortcutKeyDisplayString = time;
-						QuickLoadMenuItem.DropDownItems[d].Enabled = false;
+						StampQuickMenu(d, "[----/--/-- --:--:--]", false);
 				}
+		}
+
+		private void StampQuickMenu(int index, string time, bool saved)
+		{
+				((ToolStripMenuItem)QuickSaveMenuItem.DropDownItems[index]).ShortcutKeyDisplayString = time;
+				((ToolStripMenuItem)QuickLoadMenuItem.DropDownItems[index]).ShortcutKeyDisplayString = time;
+				QuickLoadMenuItem.DropDownItems[index].Enabled = saved;
 		}
 
 		////
