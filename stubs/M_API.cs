@@ -69,7 +69,10 @@ unsafe static class M_API
 		{
 			Kana = active;
 		}
-		UI.Main.SetStatus(type, status);
+		if (UI.Main != null)
+		{
+			UI.Main.SetStatus(type, status);
+		}
 		Say(type.ToString().Substring("EGGLIB_UI_STATUS_".Length) + (active ? " on" : " off"));
 	}
 
@@ -80,7 +83,10 @@ unsafe static class M_API
 			index = -1;
 		}
 		Drive[drive] = index;
-		UI.Main.SelectDrive(drive, index);
+		if (UI.Main != null)
+		{
+			UI.Main.SelectDrive(drive, index);
+		}
 		Say(string.Format("drive {0}: {1}", drive + 1, index < 0 ? "empty" : Disks[index]));
 	}
 
