@@ -365,6 +365,27 @@ public unsafe class EnvConfigFormTests : Game
 	}
 
 	[Fact]
+	public void PathButtonPutsTheChosenFolderInTheBox()
+	{
+		Open();
+		Click("ScreenCapturePathButton");
+		Form browser = null;
+		Until(() => (browser = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Dialog && form.Modal)) != null);
+		browser.Invoke(new MethodInvoker(() => browser.Controls.OfType<Button>().First(button => button.Text == "OK").PerformClick()));
+		Until(() => Part<TextBox>("ScreenCapturePathTextBox").Text == Application.StartupPath);
+	}
+
+	private static void Until(Func<bool> done)
+	{
+		DateTime end = DateTime.Now.AddSeconds(10);
+		while (!done())
+		{
+			Assert.True(DateTime.Now < end);
+			Application.DoEvents();
+		}
+	}
+
+	[Fact]
 	public void VolumeButtonSaysWhenNoMixerStarts()
 	{
 		Open();

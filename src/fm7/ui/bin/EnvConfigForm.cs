@@ -53,7 +53,9 @@ namespace ui {
 		  Color c = this.ForeColor;
 
 		  // •\Ž¦
-		  g.DrawString(this.Text, this.Font, new System.Drawing.SolidBrush(c), rect, sf);
+		  using(var TextBrush = new System.Drawing.SolidBrush(c)) {
+			g.DrawString(this.Text, this.Font, TextBrush, rect, sf);
+		  }
 		}
 	  }
 
@@ -150,7 +152,9 @@ namespace ui {
 		  Color c = this.ForeColor;
 
 		  // •\Ž¦
-		  g.DrawString(this.Text, this.Font, new System.Drawing.SolidBrush(c), rect, sf);
+		  using(var TextBrush = new System.Drawing.SolidBrush(c)) {
+			g.DrawString(this.Text, this.Font, TextBrush, rect, sf);
+		  }
 		}
 	  }
 
@@ -2334,12 +2338,14 @@ namespace ui {
 
       var cfgDlg = new FolderBrowserDialog();
       cfgDlg.Description = "保存先を選択してください";
-      cfgDlg.SelectedPath = (Parent.ScreenCapturePathTextBox.Text == String.Empty) ? Application.StartupPath : Parent.ScreenCapturePathTextBox.Text;
+      string CurrentPath = (string)Parent.Invoke(new Func<string>(() => Parent.ScreenCapturePathTextBox.Text));
+      cfgDlg.SelectedPath = (CurrentPath == String.Empty) ? Application.StartupPath : CurrentPath;
       cfgDlg.ShowNewFolderButton = false;
 
-      if(cfgDlg.ShowDialog() == DialogResult.OK) {
-        Parent.ScreenCapturePathTextBox.Text = cfgDlg.SelectedPath;
+      if(cfgDlg.ShowDialog() == DialogResult.OK && !Parent.IsDisposed) {
+        Parent.Invoke(new MethodInvoker(() => Parent.ScreenCapturePathTextBox.Text = cfgDlg.SelectedPath));
       }
+      cfgDlg.Dispose();
     }
 
 	private void EnableQuickSaveCheckBox_Click(Object sender, EventArgs e) {
