@@ -31,7 +31,7 @@ unsafe static class M_API
 
 	public static short GetKeyState(int nVirtKey)
 	{
-		if ((nVirtKey == 163) && ((Control.ModifierKeys & Keys.Control) != 0))
+		if ((nVirtKey == (int)Keys.RControlKey) && ((Control.ModifierKeys & Keys.Control) != 0))
 		{
 			return -128;
 		}

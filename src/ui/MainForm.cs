@@ -44,16 +44,13 @@ unsafe public partial class MainForm : Form
 
 		private void FullScreen()
 		{
-				Size	size;
-				
 				TopMost			= true;
 				FormBorderStyle	= FormBorderStyle.None;
 				Location		= new Point(0, 0);
 				
 				_Window.Size	= base.Size;
 				
-				size = SystemInformation.PrimaryMonitorSize;
-				base.Size		= size;
+				base.Size		= SystemInformation.PrimaryMonitorSize;
 						
 				MainMenu.Hide();
 				DriveTool.Hide();
@@ -78,7 +75,7 @@ unsafe public partial class MainForm : Form
 				Refresh();
 		}
 
-		private void Size(int Width, int Height)
+		private void SizeToGameView(int Width, int Height)
 		{
 				int	height;
 				
@@ -138,8 +135,8 @@ unsafe public partial class MainForm : Form
 
 		////
 			
-		private void KeyDown(object sender,
-							 KeyEventArgs e)
+		private void MainForm_KeyDown(object sender,
+									  KeyEventArgs e)
 		{
 				if (e.Alt)
 				{
@@ -183,8 +180,8 @@ unsafe public partial class MainForm : Form
 
 		////
 
-		private void MouseMove(object sender,
-							   MouseEventArgs e)
+		private void MainForm_MouseMove(object sender,
+										MouseEventArgs e)
 		{
 				if (MouseCursor.Capture)
 				{
@@ -193,7 +190,7 @@ unsafe public partial class MainForm : Form
 						{
 								// カーソル移動で解除
 
-								if (M_API.GetKeyState(163 /* VK_RCONTROL */) < 0)
+								if (M_API.GetKeyState((int)Keys.RControlKey) < 0)
 								{
 										MouseMenuItem_Click(this, null);
 								}
@@ -252,8 +249,8 @@ unsafe public partial class MainForm : Form
 
 		////
 
-		private void MouseClick(object sender,
-								EventArgs e)
+		private void MainForm_Click(object sender,
+									EventArgs e)
 		{
 				if (!DriveTool.Focused)
 				{
@@ -263,8 +260,8 @@ unsafe public partial class MainForm : Form
 
 		////
 
-		private void _KeyDown(object sender,
-							  KeyEventArgs e)
+		private void DriveTool_KeyDown(object sender,
+									   KeyEventArgs e)
 		{
 				// focus DriveTool
 
@@ -273,11 +270,11 @@ unsafe public partial class MainForm : Form
 						DriveTool.Focus();
 				}
 
-				KeyDown(sender, e);
+				MainForm_KeyDown(sender, e);
 		}
 
-		private void _KeyUp(object sender,
-							KeyEventArgs e)
+		private void DriveTool_KeyUp(object sender,
+									 KeyEventArgs e)
 		{
 		}
 
@@ -485,7 +482,7 @@ unsafe public partial class MainForm : Form
 
 		private void InitQuickMenu()
 		{
-				uint	d;
+				int		d;
 
 				// Quik Save Menu
 					
@@ -494,8 +491,8 @@ unsafe public partial class MainForm : Form
 				d = 0;
 				do
 				{
-						sitem.Add(CreateQuickMenu((int)d + 1));
-						sitem[(int)d].Click += new System.EventHandler(QuickSaveMenuItem_Click);
+						sitem.Add(CreateQuickMenu(d + 1));
+						sitem[d].Click += new System.EventHandler(QuickSaveMenuItem_Click);
 						d++;
 				}
 				while (d < 10);
@@ -507,9 +504,9 @@ unsafe public partial class MainForm : Form
 				d = 0;
 				do
 				{
-						litem.Add(CreateQuickMenu((int)d + 1));
-						litem[(int)d].Click += new System.EventHandler(QuickLoadMenuItem_Click);
-						litem[(int)d].Enabled	= false;
+						litem.Add(CreateQuickMenu(d + 1));
+						litem[d].Click += new System.EventHandler(QuickLoadMenuItem_Click);
+						litem[d].Enabled	= false;
 						d++;
 				}
 				while (d < 10);
@@ -728,8 +725,6 @@ unsafe public partial class MainForm : Form
 
 		////
 
-		////
-
 		private void ExitMenuItem_Click(object sender,
 										EventArgs e)
 		{
@@ -900,14 +895,14 @@ unsafe public partial class MainForm : Form
 				switch (driveno)
 				{
 				case 0:
-						if ((int)status <= (int)EGGLIB_UI_DRIVESTATUS.EGGLIB_UI_DRIVESTATUS_WRITE)
+						if (status <= EGGLIB_UI_DRIVESTATUS.EGGLIB_UI_DRIVESTATUS_WRITE)
 						{
 								Drive1Status.ImageIndex = (int)status;
 						}
 						break;
 
 				case 1:
-						if ((int)status <= (int)EGGLIB_UI_DRIVESTATUS.EGGLIB_UI_DRIVESTATUS_WRITE)
+						if (status <= EGGLIB_UI_DRIVESTATUS.EGGLIB_UI_DRIVESTATUS_WRITE)
 						{
 								Drive2Status.ImageIndex = (int)status;
 						}
@@ -994,8 +989,8 @@ unsafe public partial class MainForm : Form
 						Game.Width	= width;
 						Game.Height = height;
 
-						Size((int)((double)Game.Ratio * (float)width),
-							 (int)((double)Game.Ratio * (float)height));
+						SizeToGameView((int)((double)Game.Ratio * (float)width),
+									   (int)((double)Game.Ratio * (float)height));
 
 						return true;
 				}
@@ -1029,7 +1024,7 @@ unsafe public partial class MainForm : Form
 		private void SetStatusImage(EGGLIB_UI_STATUS_TYPE type,
 									EGGLIB_UI_STATUS status)
 		{
-				if ((int)status <= (int)EGGLIB_UI_STATUS.EGGLIB_UI_STATUS_ACTIVE)
+				if (status <= EGGLIB_UI_STATUS.EGGLIB_UI_STATUS_ACTIVE)
 				{
 						switch (type)
 						{
@@ -1152,8 +1147,8 @@ unsafe public partial class MainForm : Form
 				ShowMouseCursor();
 		}
 
-		private void Move(object sender,
-						  EventArgs e)
+		private void MainForm_Move(object sender,
+								   EventArgs e)
 		{
 				if (!IsFullScreen())
 				{
@@ -1161,8 +1156,8 @@ unsafe public partial class MainForm : Form
 				}
 		}
 
-		private void ClientSizeChanged(object sender,
-									   EventArgs e)
+		private void MainForm_ClientSizeChanged(object sender,
+												EventArgs e)
 		{
 				Invalidate();
 		}
@@ -1360,9 +1355,7 @@ unsafe public partial class MainForm : Form
 		{
 				// Resource
 
-				Assembly	asm;
-				asm				= Assembly.GetExecutingAssembly();
-				UIResources		= new ResourceManager("ui.ui", asm);
+				UIResources		= new ResourceManager("ui.ui", Assembly.GetExecutingAssembly());
 
 				// MainMenu
 
@@ -1374,14 +1367,14 @@ unsafe public partial class MainForm : Form
 
 				// DriveList
 
-				DriveTool.KeyDown	+= new KeyEventHandler(_KeyDown);
-				DriveTool.KeyUp		+= new KeyEventHandler(_KeyUp);
+				DriveTool.KeyDown	+= new KeyEventHandler(DriveTool_KeyDown);
+				DriveTool.KeyUp		+= new KeyEventHandler(DriveTool_KeyUp);
 
-				Drive1List.KeyDown	+= new KeyEventHandler(_KeyDown);
-				Drive1List.KeyUp	+= new KeyEventHandler(_KeyUp);
+				Drive1List.KeyDown	+= new KeyEventHandler(DriveTool_KeyDown);
+				Drive1List.KeyUp	+= new KeyEventHandler(DriveTool_KeyUp);
 
-				Drive2List.KeyDown	+= new KeyEventHandler(_KeyDown);
-				Drive2List.KeyUp	+= new KeyEventHandler(_KeyUp);
+				Drive2List.KeyDown	+= new KeyEventHandler(DriveTool_KeyDown);
+				Drive2List.KeyUp	+= new KeyEventHandler(DriveTool_KeyUp);
 
 				Drive1List.SelectedIndexChanged += new System.EventHandler(Drive1List_Select);
 				Drive2List.SelectedIndexChanged += new System.EventHandler(Drive2List_Select);
@@ -1402,14 +1395,14 @@ unsafe public partial class MainForm : Form
 				
 				// Event
 
-				((Control)this).KeyDown += new KeyEventHandler(KeyDown);
+				KeyDown += new KeyEventHandler(MainForm_KeyDown);
 				
-				((Control)this).Move	+= new System.EventHandler(Move);
+				Move	+= new System.EventHandler(MainForm_Move);
 
-				((Control)this).ClientSizeChanged += new System.EventHandler(ClientSizeChanged);
+				ClientSizeChanged += new System.EventHandler(MainForm_ClientSizeChanged);
 
-				((Control)this).MouseMove += new MouseEventHandler(MouseMove);
-				Click	  += new System.EventHandler(MouseClick);
+				MouseMove += new MouseEventHandler(MainForm_MouseMove);
+				Click	  += new System.EventHandler(MainForm_Click);
 
 				// Mouse Cursor
 				
@@ -1425,7 +1418,7 @@ unsafe public partial class MainForm : Form
 				Game.Width	= 640;
 				Game.Height = 400;
 				Game.Ratio	= 1.0F;
-				Size(640, 400);
+				SizeToGameView(640, 400);
 
 				SaveFileManagerMenuItem.Visible = false;
 
