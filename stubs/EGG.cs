@@ -35,7 +35,7 @@ unsafe static class EGG
 		UI.Config.FullScreenModeList().AddRange(new string[] { "640x480", "800x600", "1024x768" });
 		for (i = 0; i < 10; i++)
 		{
-			UI.Config.Tenkey(i, (uint)(0x60 + i));
+			UI.Config.Tenkey(i, (uint)(Keys.NumPad0 + i));
 		}
 		UI.Config.JoypadNum(2);
 		UI.Config.DipEnableSet(1);

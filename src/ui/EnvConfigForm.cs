@@ -2261,7 +2261,7 @@ namespace ui {
 	private void ResetAllTenkeyButton() {
 	  int i;
 	  for(i = 0; i < 10; i++) {
-		_TenkeyButton[i].KeyCode(i + 0x60);
+		_TenkeyButton[i].KeyCode((int)Keys.NumPad0 + i);
 	  }
 
 	  PullAllTenkeyButton();
