@@ -16,9 +16,9 @@ namespace ui
 		{
 			ShortcutsEnabled = false;
 			ContextMenu = new ContextMenu();
-			KeyDown  += new KeyEventHandler(_KeyDown);
-			KeyUp    += new KeyEventHandler(_KeyUp);
-			KeyPress += new KeyPressEventHandler(_KeyPress);
+			KeyDown  += new KeyEventHandler(HotkeyButton_KeyDown);
+			KeyUp    += new KeyEventHandler(HotkeyButton_KeyUp);
+			KeyPress += new KeyPressEventHandler(HotkeyButton_KeyPress);
 			ResetHotkey();
 		}
 
@@ -26,41 +26,39 @@ namespace ui
 		{
 			get
 			{
-				uint KeyCode = (uint)_Hotkey;
 				uint Modifiers = 0x00;
-				Keys ModKeys = _Modifiers;
-				if ((ModKeys & Keys.Shift) != 0)
+				if ((_Modifiers & Keys.Shift) != 0)
 				{
 					Modifiers |= 0x01;
 				}
-				if ((ModKeys & Keys.Control) != 0)
+				if ((_Modifiers & Keys.Control) != 0)
 				{
 					Modifiers |= 0x02;
 				}
-				if ((ModKeys & Keys.Alt) != 0)
+				if ((_Modifiers & Keys.Alt) != 0)
 				{
 					Modifiers |= 0x04;
 				}
-				return (Modifiers << 8) | (byte)KeyCode;
+				return (Modifiers << 8) | (byte)_Hotkey;
 			}
 			set
 			{
-				_Hotkey = (Keys)((uint)((byte)value));
-				uint Modifiers = ((uint)((byte)(value >> 8)));
+				_Hotkey = (Keys)(byte)value;
+				uint Modifiers = (byte)(value >> 8);
 				uint ModKeys = 0x00;
-				if (((uint)(Modifiers & 0x01)) != 0)
+				if ((Modifiers & 0x01) != 0)
 				{
 					ModKeys |= (uint)Keys.Shift;
 				}
-				if (((uint)(Modifiers & 0x02)) != 0)
+				if ((Modifiers & 0x02) != 0)
 				{
 					ModKeys |= (uint)Keys.Control;
 				}
-				if (((uint)(Modifiers & 0x04)) != 0)
+				if ((Modifiers & 0x04) != 0)
 				{
 					ModKeys |= (uint)Keys.Alt;
 				}
-				_Modifiers = (Keys)((int)ModKeys);
+				_Modifiers = (Keys)ModKeys;
 				Redraw();
 			}
 		}
@@ -107,7 +105,7 @@ namespace ui
 
 		private void Redraw()
 		{
-			if (((int)_Modifiers) != 0)
+			if (_Modifiers != Keys.None)
 			{
 				string Text = "";
 				if ((_Modifiers & Keys.Control) != 0)
@@ -155,7 +153,7 @@ namespace ui
 			}
 		}
 
-		private void _KeyDown(object sender, KeyEventArgs e)
+		private void HotkeyButton_KeyDown(object sender, KeyEventArgs e)
 		{
 			switch (e.KeyCode)
 			{
@@ -165,8 +163,8 @@ namespace ui
 				ResetHotkey();
 				break;
 			default:
-				Keys KeyCode = e.KeyCode;
-				switch (((KeyCode = _Hotkey = KeyCode)))
+				_Hotkey = e.KeyCode;
+				switch (_Hotkey)
 				{
 				case Keys.ShiftKey:
 				case Keys.ControlKey:
@@ -180,15 +178,15 @@ namespace ui
 			}
 		}
 
-		private void _KeyUp(object sender, KeyEventArgs e)
+		private void HotkeyButton_KeyUp(object sender, KeyEventArgs e)
 		{
-			if (((int)_Hotkey) == 0)
+			if (_Hotkey == Keys.None)
 			{
 				ResetHotkey();
 			}
 		}
 
-		private void _KeyPress(object sender, KeyPressEventArgs e)
+		private void HotkeyButton_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			e.Handled = true;
 		}
