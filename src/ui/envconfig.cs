@@ -4,9 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace ui
 {
-    using UInt32 = System.UInt32;
-    using Int32 = System.Int32;
-
     public class EnvConfig : IDisposable
     {
         private struct _Window
@@ -127,7 +124,7 @@ namespace ui
             Init();
         }
 
-        private void jo()
+        private void Release()
         {
             _Tenkey = null;
 
@@ -283,19 +280,17 @@ namespace ui
         ///// Tenkey
         public void Tenkey(int KeyNum, uint KeyCode)
         { //2012.9.4 add method
-            uint[] TmpTenkey = _Tenkey;
-            if (KeyNum < TmpTenkey.Length) // 2012.9.23 KeyNum < 10
+            if (KeyNum < _Tenkey.Length) // 2012.9.23 KeyNum < 10
             {
-                TmpTenkey[KeyNum] = KeyCode;
+                _Tenkey[KeyNum] = KeyCode;
             }
         }
 
         public uint Tenkey(int KeyNum)
         { //2012.9.4 add method
-            uint[] TmpTenkey = _Tenkey;
-            if (KeyNum < TmpTenkey.Length) // 2012.9.23 KeyNum < 10
+            if (KeyNum < _Tenkey.Length) // 2012.9.23 KeyNum < 10
             {
-                return TmpTenkey[KeyNum];
+                return _Tenkey[KeyNum];
             }
             else
             {
@@ -344,20 +339,18 @@ namespace ui
             EGGLIB_UI_ASSIGN_TYPE_VALUE AssignType
         )
         { //2012.9.4 change
-            _JoypadAssign[][] pAssign = _Joypad.Assign;
-            if (JoypadNum < pAssign.Length && (int)ButtonNum < pAssign[JoypadNum].Length)
+            if (JoypadNum < _Joypad.Assign.Length && (int)ButtonNum < _Joypad.Assign[JoypadNum].Length)
             {
-                pAssign[JoypadNum][(int)ButtonNum].Type = AssignType;
+                _Joypad.Assign[JoypadNum][(int)ButtonNum].Type = AssignType;
             }
         }
 
         public EGGLIB_UI_ASSIGN_TYPE_VALUE
         JoypadAssignType(int JoypadNum, EGGLIB_UI_JOYPAD_BUTTON ButtonNum)
         { //2012.9.4 add method
-            _JoypadAssign[] pAssign = _Joypad.Assign[JoypadNum];
-            if ((int)ButtonNum < pAssign.Length)
+            if ((int)ButtonNum < _Joypad.Assign[JoypadNum].Length)
             {
-                return pAssign[(int)ButtonNum].Type;
+                return _Joypad.Assign[JoypadNum][(int)ButtonNum].Type;
             }
             else
             {
@@ -370,20 +363,18 @@ namespace ui
             uint AssignOpt1
         )
         { //2012.9.4 change
-            _JoypadAssign[][] pAssign = _Joypad.Assign;
-            if (JoypadNum < pAssign.Length && (int)ButtonNum < pAssign[JoypadNum].Length)
+            if (JoypadNum < _Joypad.Assign.Length && (int)ButtonNum < _Joypad.Assign[JoypadNum].Length)
             {
-                pAssign[JoypadNum][(int)ButtonNum].Option1 = AssignOpt1;
+                _Joypad.Assign[JoypadNum][(int)ButtonNum].Option1 = AssignOpt1;
             }
         }
 
         public uint
         JoypadAssignOption1(int JoypadNum, EGGLIB_UI_JOYPAD_BUTTON ButtonNum)
         { //2012.9.4 add method
-            _JoypadAssign[] pAssign = _Joypad.Assign[JoypadNum];
-            if ((int)ButtonNum < pAssign.Length)
+            if ((int)ButtonNum < _Joypad.Assign[JoypadNum].Length)
             {
-                return pAssign[(int)ButtonNum].Option1;
+                return _Joypad.Assign[JoypadNum][(int)ButtonNum].Option1;
             }
             else
             {
@@ -397,20 +388,18 @@ namespace ui
             uint AssignOpt2
         )
         { //2012.9.4 change
-            _JoypadAssign[][] pAssign = _Joypad.Assign;
-            if (JoypadNum < pAssign.Length && (int)ButtonNum < pAssign[JoypadNum].Length)
+            if (JoypadNum < _Joypad.Assign.Length && (int)ButtonNum < _Joypad.Assign[JoypadNum].Length)
             {
-                pAssign[JoypadNum][(int)ButtonNum].Option2 = AssignOpt2;
+                _Joypad.Assign[JoypadNum][(int)ButtonNum].Option2 = AssignOpt2;
             }
         }
 
         public uint
         JoypadAssignOption2(int JoypadNum, EGGLIB_UI_JOYPAD_BUTTON ButtonNum)
         { //2012.9.4 add method
-            _JoypadAssign[] pAssign = _Joypad.Assign[JoypadNum];
-            if ((int)ButtonNum < pAssign.Length)
+            if ((int)ButtonNum < _Joypad.Assign[JoypadNum].Length)
             {
-                return pAssign[(int)ButtonNum].Option2;
+                return _Joypad.Assign[JoypadNum][(int)ButtonNum].Option2;
             }
             else
             {
@@ -578,8 +567,7 @@ namespace ui
 
         public void SetSoundSourceBeep([MarshalAs(UnmanagedType.U1)] bool Enable)
         { //2012.7.22 add param ValueEnum
-            Int32 ValueEnum = Enable == false ? 1 : 0;
-            Sound.Source.DisableBeep = ValueEnum != 0 ? true : false;
+            Sound.Source.DisableBeep = !Enable;
         }
 
         public void DipEnableSet(Int32 enable)
@@ -645,7 +633,7 @@ namespace ui
         {
             if (disposing)
             {
-                jo();
+                Release();
             }
         }
 
