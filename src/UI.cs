@@ -1,10 +1,7 @@
-using System.Windows.Forms;
-
-using UI_MainForm = ui.MainForm;
-using UI_EnvConfig = ui.EnvConfig;
+using ui;
 
 class UI
 {
-    public static UI_EnvConfig Config;
-    public static UI_MainForm Main;
+    public static EnvConfig Config;
+    public static MainForm Main;
 }

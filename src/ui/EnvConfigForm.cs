@@ -2260,7 +2260,7 @@ namespace ui {
 
 	private void ResetAllTenkeyButton() {
 	  int i;
-	  for(i = 0; i < 10; i++) {
+	  for(i = 0; i < _TenkeyButton.Length; i++) {
 		_TenkeyButton[i].KeyCode((int)Keys.NumPad0 + i);
 	  }
 
@@ -2270,7 +2270,7 @@ namespace ui {
 	private void PullAllTenkeyButton() {
 	  // 1‚Â‚¸‚Â–ß‚·
 	  int i;
-	  for(i = 0; i < 10; i++) {
+	  for(i = 0; i < _TenkeyButton.Length; i++) {
 		_TenkeyButton[i].Pull();
 	  }
 	}
@@ -2278,7 +2278,7 @@ namespace ui {
     private void TenkeyButton_MouseClick(Object sender, MouseEventArgs e) {
 	  // ‘¼‚ÌƒeƒLƒXƒg‚ðŒ³‚É–ß‚·
 	  int i;
-	  for(i = 0; i < 10; i++) {
+	  for(i = 0; i < _TenkeyButton.Length; i++) {
 		if(sender != _TenkeyButton[i]) {
 		  _TenkeyButton[i].Pull();
 		}
@@ -2333,7 +2333,7 @@ namespace ui {
 
 	////////
 
-    private static void SCFBDlgProc(Object o) {
+    private static void ScreenCaptureFolderDialogProc(Object o) {
       EnvConfigForm Parent = ((EnvConfigForm)o);
 
       var cfgDlg = new FolderBrowserDialog();
@@ -2393,9 +2393,9 @@ namespace ui {
 	}
 
 	private void ScreenCapturePathButton_Click(Object sender, EventArgs e) {
-      var _DlgProc = new Thread(new ParameterizedThreadStart(SCFBDlgProc));
-      _DlgProc.SetApartmentState(ApartmentState.STA);
-      _DlgProc.Start(this);
+      var DialogThread = new Thread(new ParameterizedThreadStart(ScreenCaptureFolderDialogProc));
+      DialogThread.SetApartmentState(ApartmentState.STA);
+      DialogThread.Start(this);
 	}
 
 	private void EnvConfigForm_FormClosed(Object sender, FormClosedEventArgs e) {
