@@ -370,7 +370,17 @@ public unsafe class EnvConfigFormTests : Game
 		Open();
 		Click("ScreenCapturePathButton");
 		Form browser = null;
-		Until(() => (browser = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Dialog && form.Modal)) != null);
+		Until(() =>
+		{
+			try
+			{
+				return (browser = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Dialog && form.Modal)) != null;
+			}
+			catch (InvalidOperationException)
+			{
+				return false; // the browser's thread is adding it to OpenForms
+			}
+		});
 		browser.Invoke(new MethodInvoker(() => browser.Controls.OfType<Button>().First(button => button.Text == "OK").PerformClick()));
 		Until(() => Part<TextBox>("ScreenCapturePathTextBox").Text == Application.StartupPath);
 	}
